@@ -1,0 +1,58 @@
+using System.Threading;
+using System.Threading.Tasks;
+using Solribex.Aplicacao.LadoALado.Core.Configuracao.Guia;
+using Solribex.Presentation.View;
+using Solribex.Presentation.View.UseCase;
+using Solribex.Validation;
+using Xamarin.Forms;
+
+namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoGuia
+{
+    public partial class PaginaConfiguracaoGuia
+        : ContentPage,
+          ConfiguracaoGuiaPresenter,
+          PresenterHandle
+    {
+        public PaginaConfiguracaoGuia(
+            ModeloApresentacaoConfiguracaoGuia modeloApresentacao)
+        {
+            // Checked before anything reads the model, since the title and binding context both
+            // come from it.
+            Requires.NotNull(modeloApresentacao, nameof(modeloApresentacao));
+
+            ModeloApresentacao = modeloApresentacao;
+            // Set before InitializeComponent so the XAML bindings attach to the model as they are
+            // built.
+            BindingContext = ModeloApresentacao;
+
+            Title = ModeloApresentacao.PresenterTitle;
+
+            InitializeComponent();
+        }
+
+        public ModeloApresentacaoConfiguracaoGuia ModeloApresentacao
+        {
+            get;
+        }
+
+        string PresenterHandle.Title => base.Title;
+
+        /// <summary>
+        /// Delegates to the model, which must derive from this PresentationModelBase specialization
+        /// or the cast throws.
+        /// </summary>
+        public Task<ResultadoConfiguracaoGuia?> RunAsync(
+                EntradaConfiguracaoGuia input,
+                PresentationExecutionContext context,
+                CancellationToken cancellationToken = default) =>
+                ((PresentationModelBase<
+                        EntradaConfiguracaoGuia,
+                        ResultadoConfiguracaoGuia>)ModeloApresentacao)
+                        .RunAsync(input, context, cancellationToken);
+
+        /// <summary>
+        /// The page owns the model; disposing the page disposes the model too.
+        /// </summary>
+        public void Dispose() => ModeloApresentacao.Dispose();
+    }
+}

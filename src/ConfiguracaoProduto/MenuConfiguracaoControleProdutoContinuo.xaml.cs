@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoProduto
+{
+	public partial class MenuConfiguracaoProdutoContinuo : ContentView
+	{
+		/// <summary>
+		/// The XAML has to be loaded in the constructor so the menu exists before the selector
+		/// hands it out.
+		/// </summary>
+		public MenuConfiguracaoProdutoContinuo()
+		{
+			InitializeComponent();
+		}
+	}
+}
