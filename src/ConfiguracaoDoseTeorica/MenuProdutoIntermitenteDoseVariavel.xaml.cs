@@ -1,5 +1,3 @@
-using Solribex.Aplicacao.LadoALado.XamarinForms.Extension;
-using Solribex.Presentation.View.Extension;
 using Solribex.Validation;
 using Solribex.Aplicacao.LadoALado.Core.Configuracao.DoseTeorica;
 using Xamarin.Forms;

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoSecoes
 {
-    [XamlFilePath("Configuracao\\Secoes\\PaginaConfiguracaoSecoes.xaml")]
     public partial class PaginaConfiguracaoSecoes : ContentPage, ConfiguracaoSecoesPresenter
     {
         public PaginaConfiguracaoSecoes(ModeloApresentacaoConfiguracaoSecoes modeloApresentacao)

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoTanqueProduto
 {
-    [XamlFilePath("Configuracao\\TanqueProduto\\PaginaConfiguracaoTanqueProduto.xaml")]
     public partial class PaginaConfiguracaoTanqueProduto : ContentPage, ConfiguracaoTanqueProdutoPresenter
     {
         public PaginaConfiguracaoTanqueProduto(ModeloApresentacaoConfiguracaoTanqueProduto modeloApresentacao)

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoVelocidadeTrabalho
 {
-    [XamlFilePath("Configuracao\\VelocidadeTrabalho\\PaginaConfiguracaoVelocidadeTrabalho.xaml")]
     public partial class PaginaConfiguracaoVelocidadeTrabalho : ContentPage, ConfiguracaoVelocidadeTrabalhoPresenter
     {
         public PaginaConfiguracaoVelocidadeTrabalho(ModeloApresentacaoConfiguracaoVelocidadeTrabalho modeloApresentacao)

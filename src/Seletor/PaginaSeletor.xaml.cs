@@ -4,7 +4,6 @@ using Solribex.Aplicacao.LadoALado.XamarinForms.Seletor.NavegacaoPrincipal;
 using Solribex.Aplicacao.LadoALado.XamarinForms.Seletor.OperacaoPrincipal;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.Components.Seletor;
-using Solribex.Presentation.View.Layout.XamarinForms.Seletor;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

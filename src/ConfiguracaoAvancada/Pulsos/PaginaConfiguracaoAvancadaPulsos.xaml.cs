@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Solribex.Aplicacao.LadoALado.Core.ConfiguracaoAvancada.Pulsos;
-using Solribex.Aplicacao.LadoALado.XamarinForms.Extension;
 using Solribex.Presentation.View;
 using Solribex.Validation;
 using Xamarin.Forms;

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.Teste.Calibracao
 {
-    [XamlFilePath("Teste\\Calibracao\\PaginaTesteCalibracao.xaml")]
     public partial class PaginaTesteCalibracao : ContentPage, TesteCalibracaoPresenter
     {
         public PaginaTesteCalibracao(ModeloApresentacaoTesteCalibracao modeloApresentacao)

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.Teste.Peso
 {
-    [XamlFilePath("Teste\\Peso\\PaginaTestePeso.xaml")]
     public partial class PaginaTestePeso : ContentPage, TestePesoPresenter
     {
         public PaginaTestePeso(ModeloApresentacaoTestePeso modeloApresentacao)

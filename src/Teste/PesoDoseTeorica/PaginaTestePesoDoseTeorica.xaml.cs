@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.Teste.PesoDoseTeorica
 {
-    [XamlFilePath("Teste\\PesoDoseTeorica\\PaginaTestePesoDoseTeorica.xaml")]
     public partial class PaginaTestePesoDoseTeorica : ContentPage, TestePesoDoseTeoricaPresenter
     {
         public PaginaTestePesoDoseTeorica(ModeloApresentacaoTestePesoDoseTeorica modeloApresentacao)

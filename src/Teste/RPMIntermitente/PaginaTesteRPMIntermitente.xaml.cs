@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.Teste.RPMIntermitente
 {
-    [XamlFilePath("Teste\\RPMIntermitente\\PaginaTesteRPMIntermitente.xaml")]
     public partial class PaginaTesteRPMIntermitente : ContentPage, TesteRPMIntermitentePresenter
     {
         public PaginaTesteRPMIntermitente(ModeloApresentacaoTesteRPMIntermitente modeloApresentacao)

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.LadoALado.XamarinForms.Teste.RPMMaximo
 {
-    [XamlFilePath("Teste\\RPMMaximo\\PaginaTesteRPMMaximo.xaml")]
     public partial class PaginaTesteRPMMaximo : ContentPage, TesteRPMMaximoPresenter
     {
         public PaginaTesteRPMMaximo(ModeloApresentacaoTesteRPMMaximo modeloApresentacao)
