@@ -90,7 +90,9 @@ namespace Solribex.Aplicacao.LadoALado.Tests
             Assert.Same(nenhum, seletor.SelectView(navegacao));
             Assert.Same(nenhum, seletor.SelectView("outro"));
             iniciais.Add(navegacao);
-            Assert.Same(nenhum, seletor.SelectView(navegacao));
+            Assert.IsType<ConteudoNavegacaoPrincipal>(seletor.SelectView(navegacao));
+            iniciais[0] = outraConfiguracao;
+            Assert.Same(outraConfiguracao, seletor.SelectView(outraConfiguracao).BindingContext);
 
             var novos = new ObservableCollection<IModeloApresentacaoConteudoPrincipal> { navegacao };
             seletor.Conteudos = novos;

@@ -28,6 +28,7 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 	{
 		private Dictionary<Type, Xamarin.Forms.View> dicionarioTelas;
 		private ObservableCollection<IModeloApresentacaoConteudoPrincipal> conteudos;
+		private IDisposable assinaturaColecao;
 
 		public PaginaSeletorContentSelector(
 									ObservableCollection<IModeloApresentacaoConteudoPrincipal> conteudos)
@@ -64,9 +65,13 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 			}
 
 
-			// Rebuilds the views only when Conteudos is replaced; the collection passed to the
-			// constructor gets no CollectionChanged subscription, so adding to or removing from it
-			// has no effect until Conteudos is set again.
+			// Follows the collection passed to the constructor until Conteudos is replaced.
+			assinaturaColecao = Observable.FromEventPattern<NotifyCollectionChangedEventHandler, NotifyCollectionChangedEventArgs>(
+							h => conteudos.CollectionChanged += h,
+							h => conteudos.CollectionChanged -= h)
+							.Subscribe(ColecaoConteudosMudou);
+
+			// Rebuilds the views when Conteudos is replaced.
 			Observable.FromEventPattern<PropertyChangedEventHandler, PropertyChangedEventArgs>(
 								h => PropertyChanged += h,
 								h => PropertyChanged -= h)
@@ -136,8 +141,9 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 
 		private void ConteudosMudou(Void semValor)
 		{
-			// Cleared first so views from the replaced collection are not kept; a null collection
-			// leaves the selector with no views at all.
+			// Cleared first so views and changes from the replaced collection are not kept; a null
+			// collection leaves the selector with no views at all.
+			assinaturaColecao.Dispose();
 			dicionarioTelas.Clear();
 
 			if (Conteudos == null)
@@ -164,11 +170,10 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 						}
 				}
 			}
-			// Each time Conteudos is set, a new subscription is added and earlier ones are never
-			// disposed, so an older collection still sends its changes into this dictionary.
-			Observable.FromEventPattern<NotifyCollectionChangedEventHandler, NotifyCollectionChangedEventArgs>(
-							h => Conteudos.CollectionChanged += h,
-							h => Conteudos.CollectionChanged -= h)
+			var colecao = Conteudos;
+			assinaturaColecao = Observable.FromEventPattern<NotifyCollectionChangedEventHandler, NotifyCollectionChangedEventArgs>(
+							h => colecao.CollectionChanged += h,
+							h => colecao.CollectionChanged -= h)
 							.Subscribe(ColecaoConteudosMudou);
 		}
 
@@ -177,28 +182,6 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 
 			// NewItems and OldItems are null for some actions, such as Reset, and then nothing is
 			// changed.
-			foreach (var novoItem in evento.EventArgs.NewItems ?? Array.Empty<object>())
-			{
-				switch (novoItem)
-				{
-					case ModeloApresentacaoConfiguracaoPrincipal modeloConfiguracao:
-						{
-							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoConfiguracaoPrincipal), new ConteudoConfiguracaoPrincipal(modeloConfiguracao));
-							break;
-						}
-					case ModeloApresentacaoOperacaoPrincipal modeloOperacao:
-						{
-							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoOperacaoPrincipal), new ConteudoOperacaoPrincipal(modeloOperacao));
-							break;
-						}
-					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
-						{
-							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloTelemetria));
-							break;
-						}
-				}
-			}
-
 			// Removal goes by type, so removing any model of a type drops that type's view even
 			// when another model of the same type is still in the collection.
 			foreach (var itemAntigo in evento.EventArgs.OldItems ?? Array.Empty<object>())
@@ -218,6 +201,29 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
 						{
 							dicionarioTelas.TryRemove(typeof(ModeloApresentacaoNavegacaoPrincipal), out Xamarin.Forms.View result);
+							break;
+						}
+				}
+			}
+
+			// Added after the removals, so a replaced or moved model keeps its type's view.
+			foreach (var novoItem in evento.EventArgs.NewItems ?? Array.Empty<object>())
+			{
+				switch (novoItem)
+				{
+					case ModeloApresentacaoConfiguracaoPrincipal modeloConfiguracao:
+						{
+							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoConfiguracaoPrincipal), new ConteudoConfiguracaoPrincipal(modeloConfiguracao));
+							break;
+						}
+					case ModeloApresentacaoOperacaoPrincipal modeloOperacao:
+						{
+							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoOperacaoPrincipal), new ConteudoOperacaoPrincipal(modeloOperacao));
+							break;
+						}
+					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
+						{
+							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloTelemetria));
 							break;
 						}
 				}
