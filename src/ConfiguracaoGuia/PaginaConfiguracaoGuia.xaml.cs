@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Solribex.Aplicacao.LadoALado.Core.Configuracao.Guia;
 using Solribex.Presentation.View;
-using Solribex.Presentation.View.UseCase;
 using Solribex.Validation;
 using Xamarin.Forms;
 
@@ -38,17 +37,13 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoGuia
         string PresenterHandle.Title => base.Title;
 
         /// <summary>
-        /// Delegates to the model, which must derive from this PresentationModelBase specialization
-        /// or the cast throws.
+        /// Delegates to the model.
         /// </summary>
         public Task<ResultadoConfiguracaoGuia?> RunAsync(
                 EntradaConfiguracaoGuia input,
                 PresentationExecutionContext context,
                 CancellationToken cancellationToken = default) =>
-                ((PresentationModelBase<
-                        EntradaConfiguracaoGuia,
-                        ResultadoConfiguracaoGuia>)ModeloApresentacao)
-                        .RunAsync(input, context, cancellationToken);
+                ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
         /// <summary>
         /// The page owns the model; disposing the page disposes the model too.

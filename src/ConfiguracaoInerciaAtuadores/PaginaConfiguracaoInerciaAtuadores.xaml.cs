@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Solribex.Aplicacao.LadoALado.Core.Configuracao.InerciaAtuadores;
 using Solribex.Presentation.View;
-using Solribex.Presentation.View.UseCase;
 using Solribex.Validation;
 using Xamarin.Forms;
 
@@ -38,18 +37,14 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoInerciaAtuadores
         string PresenterHandle.Title => base.Title;
 
         /// <summary>
-        /// Delegates to the model, which must derive from this PresentationModelBase specialization
-        /// or the cast throws at call time.
+        /// Delegates to the model.
         /// </summary>
         public Task<ResultadoConfiguracaoInerciaAtuadores?>
             RunAsync(
                 EntradaConfiguracaoInerciaAtuadores input,
                 PresentationExecutionContext context,
                 CancellationToken cancellationToken = default) =>
-                ((PresentationModelBase<
-                        EntradaConfiguracaoInerciaAtuadores,
-                        ResultadoConfiguracaoInerciaAtuadores>)ModeloApresentacao)
-                        .RunAsync(input, context, cancellationToken);
+                ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
         /// <summary>
         /// The page owns the model; disposing the page disposes the model with it.

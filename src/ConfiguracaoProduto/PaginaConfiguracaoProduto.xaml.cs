@@ -1,6 +1,5 @@
 using Solribex.Aplicacao.LadoALado.Core.Configuracao.Produto;
 using Solribex.Presentation.View;
-using Solribex.Presentation.View.UseCase;
 using Solribex.Validation;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -24,11 +23,7 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoProduto
 			// Set before InitializeComponent so the XAML bindings resolve against the model on
 			// first load.
 			BindingContext = ModeloApresentacao;
-			// The cast throws InvalidCastException if the model does not derive from this
-			// PresentationModelBase.
-			Title = ((PresentationModelBase<
-						EntradaConfiguracaoProduto,
-						ResultadoConfiguracaoProduto>)ModeloApresentacao).PresenterTitle;
+			Title = ModeloApresentacao.PresenterTitle;
 			InitializeComponent();
 		}
 
@@ -37,10 +32,7 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoProduto
 						 PresentationExecutionContext context,
 						 System.Threading.CancellationToken cancellationToken = default)
 		{
-			return
-				((PresentationModelBase<
-						EntradaConfiguracaoProduto,
-						ResultadoConfiguracaoProduto>)ModeloApresentacao).RunAsync(input, context, cancellationToken);
+			return ModeloApresentacao.RunAsync(input, context, cancellationToken);
 		}
 
 		#region IDisposable Support
