@@ -56,9 +56,9 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoOperacaoPrincipal), new ConteudoOperacaoPrincipal(modeloOperacao));
 							break;
 						}
-					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
+					case ModeloApresentacaoNavegacaoPrincipal modeloNavegacao:
 						{
-							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloTelemetria));
+							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloNavegacao));
 							break;
 						}
 				}
@@ -163,9 +163,9 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoOperacaoPrincipal), new ConteudoOperacaoPrincipal(modeloOperacao));
 							break;
 						}
-					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
+					case ModeloApresentacaoNavegacaoPrincipal modeloNavegacao:
 						{
-							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloTelemetria));
+							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloNavegacao));
 							break;
 						}
 				}
@@ -198,7 +198,7 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 							dicionarioTelas.TryRemove(typeof(ModeloApresentacaoOperacaoPrincipal), out Xamarin.Forms.View result);
 							break;
 						}
-					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
+					case ModeloApresentacaoNavegacaoPrincipal modeloNavegacao:
 						{
 							dicionarioTelas.TryRemove(typeof(ModeloApresentacaoNavegacaoPrincipal), out Xamarin.Forms.View result);
 							break;
@@ -221,9 +221,9 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoOperacaoPrincipal), new ConteudoOperacaoPrincipal(modeloOperacao));
 							break;
 						}
-					case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
+					case ModeloApresentacaoNavegacaoPrincipal modeloNavegacao:
 						{
-							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloTelemetria));
+							dicionarioTelas.TryAdd(typeof(ModeloApresentacaoNavegacaoPrincipal), new ConteudoNavegacaoPrincipal(modeloNavegacao));
 							break;
 						}
 				}
@@ -269,9 +269,9 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor
 									dicionarioViews.Add(modeloOperacao, new ConteudoOperacaoPrincipal(modeloOperacao));
 									break;
 								}
-							case ModeloApresentacaoNavegacaoPrincipal modeloTelemetria:
+							case ModeloApresentacaoNavegacaoPrincipal modeloNavegacao:
 								{
-									dicionarioViews.Add(modeloTelemetria, new ConteudoNavegacaoPrincipal(modeloTelemetria));
+									dicionarioViews.Add(modeloNavegacao, new ConteudoNavegacaoPrincipal(modeloNavegacao));
 									break;
 								}
 						}

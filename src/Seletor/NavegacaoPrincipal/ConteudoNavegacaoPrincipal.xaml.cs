@@ -38,11 +38,11 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.Seletor.NavegacaoPrincipal
             set => SetValue(ModeloApresentacaoNavegacaoProperty, value);
         }
 
-        private static void OnModeloApresentacaoChanged(BindableObject d, object oldValue, object newValue)
+        private static void OnModeloApresentacaoChanged(BindableObject bindable, object oldValue, object newValue)
         {
             // The comparison is by reference, so assigning the same instance again leaves the
             // binding context untouched.
-            if (d is ConteudoNavegacaoPrincipal target)
+            if (bindable is ConteudoNavegacaoPrincipal target)
                 if (oldValue != newValue)
                     target.BindingContext = newValue;
         }
