@@ -21,7 +21,7 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoProduto
 
 			// Enum.TryParse is case-sensitive here and also accepts numeric strings, so "1" parses
 			// even when no member has that value and then lands in the default branch.
-			if (item is string anyName && System.Enum.TryParse(anyName, out TipoConfiguracaoControleProduto tipo))
+			if (item is string nomeTipo && System.Enum.TryParse(nomeTipo, out TipoConfiguracaoControleProduto tipo))
 			{
 				switch (tipo)
 				{
@@ -40,9 +40,9 @@ namespace Solribex.Aplicacao.LadoALado.XamarinForms.ConfiguracaoProduto
 				}
 
 			}
-			else if (item is TipoConfiguracaoControleProduto tipo2)
+			else if (item is TipoConfiguracaoControleProduto tipoControle)
 			{
-				switch (tipo2)
+				switch (tipoControle)
 				{
 					case TipoConfiguracaoControleProduto.Continuo:
 						{
